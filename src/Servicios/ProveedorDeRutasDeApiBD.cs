@@ -3,7 +3,6 @@ using Microsoft.Extensions.Options;
 using Dalrazo.Blazor.Server.Configuraciones;
 using Dalrazo.Blazor.Servicios;
 using Dalrazo.Bd;
-using Dalrazo.CasosDeUso.Modelos;
 using System.Threading.Tasks;
 
 namespace Dalrazo.Blazor.Server.Servicios

@@ -1,0 +1,1 @@
+CREATE TABLE param (nombre text PRIMARY KEY, valor text);
